@@ -1,0 +1,10 @@
+using System.Reflection;
+
+namespace MellaTor.Common.NetStandard.Dtos
+{
+    ///<description>DiscardCheckoutRequestDto</description>
+    [Obfuscation(Exclude = true, StripAfterObfuscation = true, ApplyToMembers = true)]
+    public class DiscardCheckoutRequestDto
+    {
+    }
+}
