@@ -403,6 +403,7 @@ namespace PriteNia
             this.progressPanel.Controls.Add(this.label4);
             this.progressPanel.Controls.Add(this.labelProgressBar);
             this.progressPanel.Controls.Add(this.statusLabel);
+            this.progressPanel.Controls.Add(this.currentFolderLabel);
             this.progressPanel.Location = new System.Drawing.Point(6, 109);
             this.progressPanel.Name = "progressPanel";
             this.progressPanel.Size = new System.Drawing.Size(617, 176);

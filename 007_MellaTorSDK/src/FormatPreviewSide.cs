@@ -16,6 +16,10 @@ namespace MellaTor.SDK
         /// <summary>
         /// Show both sides of the label
         /// </summary>
-        BothSides
+        BothSides,
+        /// <summary>
+        /// Show the sides the label has
+        /// </summary>
+        AdaptivePreview
     }
 }
