@@ -566,7 +566,6 @@ namespace Utils.NET.LicenseActivationService
         }
     }
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ActivationErrorCode", Namespace="http://schemas.datacontract.org/2004/07/WelvaNia.NetCommon.Activation")]
     public enum ActivationErrorCode
