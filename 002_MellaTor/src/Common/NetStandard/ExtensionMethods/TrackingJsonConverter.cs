@@ -29,9 +29,13 @@ namespace MellaTor.Common.NetStandard.ExtensionMethods
 
         public HashSet<string> SetProperties => setProperties;
 
+        /// <summary>
+        /// Only objects are tracked; simple values that ReadJson hands on to the serializer are
+        /// read as usual.
+        /// </summary>
         public override bool CanConvert(Type objectType)
         {
-            return true;
+            return objectType.IsClass && !objectType.IsSimpleType();
         }
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue,

@@ -39,7 +39,7 @@ namespace MellaTor.Common.NetStandard.ExtensionMethods
         {
             return type.IsPrimitive
                    || SimpleTypes.Contains(type)
-                   || Convert.GetTypeCode(type) != TypeCode.Object;
+                   || Type.GetTypeCode(type) != TypeCode.Object;
         }
     }
 }

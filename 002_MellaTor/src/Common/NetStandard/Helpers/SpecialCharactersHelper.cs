@@ -125,7 +125,7 @@ namespace MellaTor.Common.NetStandard.Helpers
                     if (value[start + 1] == '<') // Open bracket escape sequence
                     {
                         builder.Append('<');
-                        start++;
+                        start += 2;
                     }
                     else if (value.Substring(start, 2) == "<#") // Hexadecimal escape sequence
                     {
