@@ -25,18 +25,15 @@ namespace WelvaNia.MellaTor.WpfControls
                 new FrameworkPropertyMetadata(Colors.Black, FrameworkPropertyMetadataOptions.AffectsRender));
         public static readonly DependencyProperty LineWidthProperty =
             DependencyProperty.Register(nameof(LineWidth), typeof(double), typeof(ColoredBevel),
-                new FrameworkPropertyMetadata(Convert.ToDouble(0), FrameworkPropertyMetadataOptions.AffectsRender));
+                new FrameworkPropertyMetadata(Convert.ToDouble(0), FrameworkPropertyMetadataOptions.AffectsRender,
+                    (d, e) => ((ColoredBevel)d).lineWidth = (double)e.NewValue - 1));
 
         public static readonly DependencyProperty BorderStyleProperty =
             DependencyProperty.Register(nameof(BorderStyle), typeof(FrameStyle), typeof(ColoredBevel),
                 new FrameworkPropertyMetadata(FrameStyle.None, FrameworkPropertyMetadataOptions.AffectsRender));
 
-        /// <summary>
-        /// Registered under the name "Filled" while the CLR property is IsFilled, so XAML bindings
-        /// and styles must use the registered name.
-        /// </summary>
         public static readonly DependencyProperty IsFilledProperty =
-            DependencyProperty.Register("Filled", typeof(bool), typeof(ColoredBevel),
+            DependencyProperty.Register(nameof(IsFilled), typeof(bool), typeof(ColoredBevel),
                 new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.AffectsRender));
 
         public Color Color
@@ -52,9 +49,8 @@ namespace WelvaNia.MellaTor.WpfControls
         }
 
         /// <summary>
-        /// The getter returns lineWidth + 1, so it reflects only values set through this setter;
-        /// values applied by binding or style reach the dependency property but leave lineWidth at
-        /// 0, and the getter then reports 1.
+        /// The getter returns lineWidth + 1. Values set here, by binding or by style all reach
+        /// lineWidth through the dependency property's change callback.
         /// </summary>
         public double LineWidth
         {

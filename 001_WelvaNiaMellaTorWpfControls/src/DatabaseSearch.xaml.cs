@@ -75,6 +75,8 @@ namespace WelvaNia.MellaTor.WpfControls
 
             if (columnNames != null && columnNames.Count > 0)
             {
+                IsEnabled = true;
+
                 if (string.IsNullOrEmpty(defaultColumn) || !columnNames.Contains(defaultColumn))
                 {
                     // A missing or unknown default falls back to the first column; selecting it
@@ -88,8 +90,8 @@ namespace WelvaNia.MellaTor.WpfControls
             }
             else
             {
-                // The control is disabled on null or empty input but never re-enabled here when
-                // columns are set later.
+                // The control is disabled on null or empty input and enabled again when columns
+                // are set later.
                 IsEnabled = false;
             }
         }
