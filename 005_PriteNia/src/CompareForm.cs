@@ -55,12 +55,13 @@ namespace PriteNia
             previewsLayout.Controls.Add(this.reportTextBox, 0, 2);
             previewsLayout.SetColumnSpan(this.reportTextBox, 2);
 
-            var splitContainer = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 250 };
+            var splitContainer = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
             splitContainer.Panel1.Controls.Add(this.labelsListView);
             splitContainer.Panel2.Controls.Add(previewsLayout);
 
             this.Controls.Add(splitContainer);
             this.ClientSize = new Size(1000, 600);
+            splitContainer.SplitterDistance = 400;
             this.Text = "Conversion Results";
         }
 
