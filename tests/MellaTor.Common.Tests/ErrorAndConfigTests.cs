@@ -83,10 +83,10 @@ namespace MellaTor.Common.Tests
         public void TheDebugFileOverlaysOnlyWhatItSets()
         {
             var config = Write("app.json", "{ \"Name\": \"main\", \"Port\": 80, \"Mode\": \"Production\", \"Database\": { \"Host\": \"db\", \"Timeout\": 30 } }");
-            var debug = Write("app.debug.json", "{ \"DebugMode\": true, \"Port\": 8080, \"Mode\": \"Staging\", \"Database\": { \"Timeout\": 5 } }");
+            var debug = Write("app.debug.json", "{ \"DebugMode\": true, \"Name\": \"debug\", \"Port\": 8080, \"Mode\": \"Staging\", \"Database\": { \"Timeout\": 5 } }");
 
             TestConfig.Initialize(config, debug);
-            Assert.Equal("main", TestConfig.Current.Name);
+            Assert.Equal("debug", TestConfig.Current.Name);
             Assert.Equal(8080, TestConfig.Current.Port);
             Assert.Equal(Mode.Staging, TestConfig.Current.Mode);
             Assert.Equal("db", TestConfig.Current.Database.Host);
