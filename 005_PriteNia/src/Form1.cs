@@ -234,6 +234,7 @@ namespace PriteNia
             catch (Exception ex)
             {
                 this.conversionError = ex.Message;
+                Environment.ExitCode = 3;
             }
 
             this.isConverting = false;

@@ -63,15 +63,21 @@ namespace PriteNia.Tests
         }
 
         [Fact]
-        public void ExitsWithThreeWhenThePreviewFolderPathIsTooLong()
+        public void ExitsWithThreeAfterAFolderLevelFailure()
         {
             var source = Path.Combine(this.root, "src");
             Directory.CreateDirectory(source);
             File.WriteAllText(Path.Combine(source, "a.lbl"), "label A");
             var destination = Path.Combine(this.root, new string('d', 250));
 
+            // The preview folder's path is too long.
             Assert.Equal(3, RunPriteNia(source, destination));
             Assert.False(Directory.Exists(destination));
+
+            // The source folder does not exist.
+            var missing = Path.Combine(this.root, "missing");
+            Assert.Equal(3, RunPriteNia(missing, Path.Combine(this.root, "out")));
+            Assert.False(Directory.Exists(Path.Combine(this.root, "out")));
         }
     }
 }
