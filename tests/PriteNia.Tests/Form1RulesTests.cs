@@ -6,6 +6,9 @@ using System.Xml.Linq;
 using MellaTor.SDK;
 using Xunit;
 
+// Mono's WinForms and libgdiplus are not safe to drive from parallel test threads.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PriteNia.Tests
 {
     /// <summary>
