@@ -9,5 +9,8 @@ namespace MellaTor.Common.NetStandard
 
         [JsonProperty("StorageName")]
         public string StorageName { get; set; }
+
+        [JsonProperty("JsonPayload")]
+        public string JsonPayload { get; set; }
     }
 }

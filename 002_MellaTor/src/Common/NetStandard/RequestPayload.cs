@@ -7,9 +7,6 @@ namespace MellaTor.Common.NetStandard
     /// </summary>
     public class RequestPayload : BasePayload
     {
-        [JsonProperty("JsonPayload")]
-        public string JsonPayload { get; set; }
-
         [JsonProperty("TelemetryOperationId")]
         public string TelemetryOperationId { get; set; }
 

@@ -8,9 +8,6 @@ namespace MellaTor.Common.NetStandard
     /// </summary>
     public class ResponsePayload : BasePayload
     {
-        [JsonProperty("JsonPayload")]
-        public string JsonPayload { get; set; }
-
         [JsonProperty("Exception")]
         public CommunicationExceptionInfoModel Exception { get; set; }
     }
