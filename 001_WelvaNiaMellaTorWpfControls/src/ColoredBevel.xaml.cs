@@ -49,12 +49,12 @@ namespace WelvaNia.MellaTor.WpfControls
         }
 
         /// <summary>
-        /// The getter returns lineWidth + 1. Values set here, by binding or by style all reach
-        /// lineWidth through the dependency property's change callback.
+        /// The getter reads the dependency property. Values set here, by binding or by style all
+        /// reach lineWidth through the dependency property's change callback.
         /// </summary>
         public double LineWidth
         {
-            get => lineWidth + 1;
+            get => (double)GetValue(LineWidthProperty);
             set
             {
                 // Every finite value passes this test, so lineWidth always follows the last value
@@ -89,8 +89,8 @@ namespace WelvaNia.MellaTor.WpfControls
 
         #region Shape Functions
         /// <summary>
-        /// Draw rebuilds the canvas children on every render pass; the drawing reads Width and
-        /// Height, not RenderSize, so it needs explicit sizes.
+        /// Draw rebuilds the canvas children on every render pass; the drawing reads RenderSize,
+        /// so it follows explicit sizes and layout sizes alike.
         /// </summary>
         protected override void OnRender(DrawingContext drawingContext)
         {
@@ -100,10 +100,9 @@ namespace WelvaNia.MellaTor.WpfControls
         }
 
         /// <summary>
-        /// Uses the Width and Height properties, which are NaN unless set, so an auto-sized bevel
-        /// yields NaN coordinates.
+        /// Uses the size given by layout, so an auto-sized bevel is drawn as well.
         /// </summary>
-        private Size Size() => new Size(Width, Height);
+        private Size Size() => RenderSize;
 
         private void Draw()
         {
@@ -159,8 +158,8 @@ namespace WelvaNia.MellaTor.WpfControls
                 path.Fill = new SolidColorBrush(BackgroundColor);
             coloredBevelCanvas.Children.Add(path);
 
-            // Compares the getter value (lineWidth + 1), so this is true whenever LineWidth was
-            // set to more than 0.
+            // Compares the dependency property's value, so this is true whenever LineWidth was set
+            // to more than 0.
             if (LineWidth > 0)
             {
                 Path pathForBorderColor = new Path

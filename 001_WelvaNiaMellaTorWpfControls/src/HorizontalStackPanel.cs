@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -15,10 +16,11 @@ namespace WelvaNia.MellaTor.WpfControls
         /// </summary>
         protected override Size MeasureOverride(Size availableSize)
         {
+            Size desiredSize = new Size();
             if (Children.Count > 0)
             {
                 // Each child gets an equal share; for example 300 wide with 3 children gives 100
-                // each. With infinite available width each share is infinite.
+                // each. With infinite available width each share is infinite and is not set.
                 double averageWidth = availableSize.Width / Children.Count;
                 double averageheight = availableSize.Height;
 
@@ -27,16 +29,20 @@ namespace WelvaNia.MellaTor.WpfControls
                     if (item is FrameworkElement element)
                     {
                         // Setting Width and Height on the child overrides any size it had, so
-                        // children cannot keep their own size here.
-                        element.Width = averageWidth;
-                        element.Height = averageheight;
+                        // children keep their own size only where the share is infinite.
+                        if (!double.IsInfinity(averageWidth))
+                            element.Width = averageWidth;
+                        if (!double.IsInfinity(averageheight))
+                            element.Height = averageheight;
                         element.Measure(new Size(averageWidth, averageheight));
+                        desiredSize.Width += element.DesiredSize.Width;
+                        desiredSize.Height = Math.Max(desiredSize.Height, element.DesiredSize.Height);
                     }
                 }
             };
 
-            // The base Panel returns an empty size, so the panel itself asks for no space.
-            return base.MeasureOverride(availableSize);
+            // The panel asks for the room its children want, side by side.
+            return desiredSize;
         }
 
         /// <summary>
