@@ -37,6 +37,9 @@ namespace MellaTor.Common.Tests
         public Mode Mode { get; set; }
 
         [JsonProperty]
+        public int? Retries { get; set; }
+
+        [JsonProperty]
         public DatabaseSettings Database { get; set; }
     }
 
@@ -91,6 +94,11 @@ namespace MellaTor.Common.Tests
             Assert.Equal(Mode.Staging, TestConfig.Current.Mode);
             Assert.Equal("db", TestConfig.Current.Database.Host);
             Assert.Equal(5, TestConfig.Current.Database.Timeout);
+
+            Write("app.debug.json", "{ \"DebugMode\": true, \"Name\": null, \"Retries\": 3 }");
+            TestConfig.Initialize(config, debug);
+            Assert.Null(TestConfig.Current.Name);
+            Assert.Equal(3, TestConfig.Current.Retries);
 
             Write("app.debug.json", "{ \"DebugMode\": false, \"Name\": \"debug\", \"Port\": 8080 }");
             TestConfig.Initialize(config, debug);

@@ -33,6 +33,7 @@ namespace MellaTor.Common.Tests
             using (var worker = new WorkerWithTimeout(TimeSpan.FromSeconds(10), TimeSpan.FromMilliseconds(1)))
             {
                 Assert.Equal(3, await worker.DoWorkAsync(token => Task.FromResult(++calls), (result, token) => result == 3, CancellationToken.None));
+                Assert.Equal(4, await worker.DoWorkAsync(token => Task.FromResult(++calls), CancellationToken.None));
             }
 
             using (var worker = new WorkerWithTimeout(TimeSpan.FromMilliseconds(100), TimeSpan.FromMilliseconds(10)))
@@ -43,7 +44,7 @@ namespace MellaTor.Common.Tests
             using (var worker = new WorkerWithTimeout(TimeSpan.FromSeconds(10), TimeSpan.FromMilliseconds(10)))
             using (var cancellation = new CancellationTokenSource(TimeSpan.FromMilliseconds(100)))
             {
-                await Assert.ThrowsAnyAsync<OperationCanceledException>(() => worker.DoWorkAsync(token => Task.FromResult(1), cancellation.Token));
+                await Assert.ThrowsAnyAsync<OperationCanceledException>(() => worker.DoWorkAsync(token => Task.FromResult(1), (result, token) => false, cancellation.Token));
             }
         }
 
@@ -91,6 +92,8 @@ namespace MellaTor.Common.Tests
         {
             public int Add(int a, int b) => a + b;
 
+            public Task Wait() => Task.CompletedTask;
+
             public async Task<string> EchoAsync(string text)
             {
                 await Task.Yield();
@@ -104,6 +107,7 @@ namespace MellaTor.Common.Tests
             var service = new Service();
             Assert.Equal(5, await typeof(Service).GetMethod("Add").InvokeAsync(service, 2, 3));
             Assert.Equal("hi", await typeof(Service).GetMethod("EchoAsync").InvokeAsync(service, "hi"));
+            Assert.Null(await typeof(Service).GetMethod("Wait").InvokeAsync(service));
         }
 
         [Fact]
@@ -121,6 +125,18 @@ namespace MellaTor.Common.Tests
 
             Assert.Equal("labels/a.nlbllabel1zebra40,20False[DevMode, abc]", request.HashInput);
             Assert.Equal(request.HashInput, new PrintStreamRequestDto { FilePath = "labels/a.NLBL", LabelName = "LABEL1", PrinterDriverName = "ZEBRA", Quantity = "40,20", PrinterSettings = request.PrinterSettings }.HashInput);
+
+            var page = new OpenDataSetRequestDto { FilePath = "a.nlbl", PageNumber = 1 };
+            Assert.NotEqual(page.HashInput, new OpenDataSetRequestDto { FilePath = "a.nlbl", PageNumber = 2 }.HashInput);
+            Assert.NotEqual(page.HashInput, new OpenDataSetRequestDto { FilePath = "a.nlbl", PageNumber = 1, DataSources = new Dictionary<string, string> { { "Name", "A" } } }.HashInput);
+        }
+
+        [Fact]
+        public void GetValueFindsTheValueOfTheFirstMatchingKey()
+        {
+            var values = new Dictionary<int, string> { { 1, "one" }, { 2, "two" } };
+            Assert.Equal("two", values.GetValue(x => x > 1));
+            Assert.Null(values.GetValue(x => x < 1));
         }
     }
 }

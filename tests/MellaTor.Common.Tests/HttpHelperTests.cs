@@ -94,6 +94,12 @@ namespace MellaTor.Common.Tests
             Assert.Equal(string.Empty, (await HttpHelper.GetServiceData<Echo>(echo, " ")).Value);
             await HttpHelper.DeleteServiceData(echo, "sub-3");
 
+            using (var client = new HttpClient())
+            {
+                await HttpHelper.GetServiceData<Echo>(client, echo, "sub-4");
+                Assert.Equal("sub-5", (await HttpHelper.GetServiceData<Echo>(client, echo, "sub-5")).Value);
+            }
+
             var failed = await Assert.ThrowsAsync<HttpResponseException>(() => HttpHelper.DeleteServiceData(new Uri(root + "error/404"), "sub-3"));
             Assert.Equal(HttpStatusCode.NotFound, failed.StatusCode);
             Assert.Contains("refused", failed.Content);

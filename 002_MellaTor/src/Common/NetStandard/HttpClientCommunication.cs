@@ -95,10 +95,12 @@ namespace MellaTor.Common.NetStandard
                             stickySessionProvider?.BeforeRequestSent(request);
                             using (CancellationTokenSource timeoutSource = new CancellationTokenSource(TimeSpan.FromSeconds(timeout)))
                             {
-                                HttpResponseMessage requestResponse = await httpClient.SendAsync(request, timeoutSource.Token);
-                                stickySessionProvider?.AfterResponseReceived(requestResponse);
-                                requestResponse.EnsureSuccessStatusCode();
-                                apiResponsePayload = JsonConvert.DeserializeObject<ResponsePayload>(await requestResponse.Content.ReadAsStringAsync(), jsonSerializerSettings);
+                                using (HttpResponseMessage requestResponse = await httpClient.SendAsync(request, timeoutSource.Token))
+                                {
+                                    stickySessionProvider?.AfterResponseReceived(requestResponse);
+                                    requestResponse.EnsureSuccessStatusCode();
+                                    apiResponsePayload = JsonConvert.DeserializeObject<ResponsePayload>(await requestResponse.Content.ReadAsStringAsync(), jsonSerializerSettings);
+                                }
                             }
                         }
                     }

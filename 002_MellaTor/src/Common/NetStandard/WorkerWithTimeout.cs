@@ -77,9 +77,8 @@ namespace MellaTor.Common.NetStandard
 
                 result = await doWorkFuncAsync(cancellationToken);
 
-                // With no exit check the loop never returns a result and ends only by timeout or
-                // cancellation.
-                if (exitFuncAsync != null && exitFuncAsync(result, cancellationToken))
+                // With no exit check the first result is returned.
+                if (exitFuncAsync == null || exitFuncAsync(result, cancellationToken))
                 {
                     timer?.Dispose();
                     return await Task.FromResult<TResult>(result);

@@ -43,12 +43,12 @@ namespace MellaTor.Common.NetStandard.Dtos
     public Dictionary<string, string> DataSources { get; set; }
 
     /// <summary>
-    /// Only the base key, DataSetId and Fields make up the key. PageSize, PageNumber and
-    /// DataSources are not part of it. Field names keep their case: ["Name","Title"] adds
-    /// "Name,Title". A null Fields adds nothing.
+    /// The base key, DataSetId, Fields, PageSize, PageNumber and DataSources make up the key.
+    /// Field names keep their case: ["Name","Title"] adds "Name,Title". A null Fields or
+    /// DataSources adds nothing; data sources are written as "[key, value]" pairs.
     /// </summary>
     [JsonIgnore]
     [OpenApiIgnore]
-    public override string HashInput { get => $"{base.HashInput}{DataSetId}{(Fields == null ? string.Empty : string.Join(",", Fields))}"; }
+    public override string HashInput { get => $"{base.HashInput}{DataSetId}{(Fields == null ? string.Empty : string.Join(",", Fields))}{PageSize}{PageNumber}{(DataSources == null ? string.Empty : string.Join(",", DataSources))}"; }
 	}
 }

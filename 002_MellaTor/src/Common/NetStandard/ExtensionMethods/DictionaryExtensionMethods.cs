@@ -16,9 +16,9 @@ namespace MellaTor.Common.NetStandard.ExtensionMethods
             }
 
             var key = dictionary.Keys.FirstOrDefault(x => keySelector(x));
-            // The selector is re-checked because FirstOrDefault returns default(TKey) when nothing
-            // matches, which for value-type keys is not null.
-            if (key != null && keySelector(key))
+            // FirstOrDefault returns default(TKey) when nothing matches, which for value-type keys
+            // is not null, so the key must also be present.
+            if (key != null && keySelector(key) && dictionary.ContainsKey(key))
             {
                 return dictionary[key];
             }

@@ -8,7 +8,7 @@ namespace MellaTor.Common.NetStandard.ExtensionMethods
     {
         /// <summary>
         /// Invokes a method and awaits its result when the return type exposes GetAwaiter; it
-        /// returns null for a void method.
+        /// returns null for a void method or a plain Task.
         /// </summary>
         public static async Task<object> InvokeAsync(this MethodInfo methodInfo, object obj, params object[] parameters)
         {
@@ -27,8 +27,8 @@ namespace MellaTor.Common.NetStandard.ExtensionMethods
             // context.
             await task.ConfigureAwait(false);
             // Reads Result through reflection because the task's generic argument is known only at
-            // run time.
-            return task.GetType().GetProperty("Result").GetValue(task);
+            // run time; a declared plain Task has no Result.
+            return methodReturnType.GetProperty("Result")?.GetValue(task);
         }
     }
 }

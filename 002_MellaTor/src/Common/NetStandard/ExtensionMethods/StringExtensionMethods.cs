@@ -169,6 +169,7 @@ namespace MellaTor.Common.NetStandard.ExtensionMethods
             var builder = new StringBuilder();
 
             int parentFolderCount = 0;
+            bool isLastFolder = true;
             // Walks from the end so each ".." removes the nearest preceding folder, e.g.
             // "a/b/../c" becomes "a/c".
             for (int i = folders.Count - 1; i >= 0; i--)
@@ -188,10 +189,11 @@ namespace MellaTor.Common.NetStandard.ExtensionMethods
                 {
                     // Empty segments are kept, so a leading separator survives as an empty first
                     // folder.
-                    if (i != folders.Count - 1)
+                    if (!isLastFolder)
                     {
                         builder.Insert(0, slashCharacter);
                     }
+                    isLastFolder = false;
                     builder.Insert(0, folder);
                 }
             }
@@ -226,13 +228,12 @@ namespace MellaTor.Common.NetStandard.ExtensionMethods
             {
                 return folderName;
             }
-            var directory = Path.GetDirectoryName(folderName);
+            var directory = Path.GetDirectoryName(folderName) ?? string.Empty;
 
             folderName = Path.GetFileName(folderName);
             (folderName, var number) = GetFileNameAndNumber(folderName);
 
-            // Path.Combine returns null only when directory is null, as for a root path, hence the
-            // fallback.
+            // A root path has no directory part, so an empty one is combined instead.
             return includeNumbering == false ? Path.Combine(directory, folderName) ?? string.Empty : $"{Path.Combine(directory, folderName)} ({number})";
         }
 

@@ -75,8 +75,8 @@ namespace MellaTor.Common.NetStandard.ExtensionMethods
                         else if (propertyInfo.PropertyType == typeof(string))
                         {
                             // Uses the token's text as is, so a JSON number becomes its string
-                            // form instead of failing.
-                            propertyInfo.SetValue(data, prop.Value.ToString());
+                            // form instead of failing; a JSON null stays null.
+                            propertyInfo.SetValue(data, prop.Value.Type == JTokenType.Null ? null : prop.Value.ToString());
                         }
                         else
                         {

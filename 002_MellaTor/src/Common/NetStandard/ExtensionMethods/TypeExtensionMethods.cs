@@ -33,13 +33,15 @@ namespace MellaTor.Common.NetStandard.ExtensionMethods
         };
 
         /// <summary>
-        /// Enums also count as simple, because their TypeCode is that of the underlying integer.
+        /// Enums also count as simple, because their TypeCode is that of the underlying integer;
+        /// a nullable type is simple when its underlying type is.
         /// </summary>
         public static bool IsSimpleType(this Type type)
         {
             return type.IsPrimitive
                    || SimpleTypes.Contains(type)
-                   || Type.GetTypeCode(type) != TypeCode.Object;
+                   || Type.GetTypeCode(type) != TypeCode.Object
+                   || (Nullable.GetUnderlyingType(type)?.IsSimpleType() ?? false);
         }
     }
 }

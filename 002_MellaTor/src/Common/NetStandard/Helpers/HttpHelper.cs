@@ -49,14 +49,19 @@ namespace MellaTor.Common.NetStandard.Helpers
                                                       string subscriptionId,
                                                       params (string, string)[] additionalHeaders) where T : class
         {
-            // Headers go on DefaultRequestHeaders, so on a caller-supplied client they stay for
-            // every later request; reusing one client across calls adds the same header again each
-            // time.
-            AddHeaders(client, subscriptionId, additionalHeaders);
-            // Error mapping and JSON deserialization are left to ValidateResponse, which turns
-            // known service errors into typed exceptions.
-            return await (await client.GetAsync(uri)
-                                      .ConfigureAwait(false)).ValidateResponse<T>();
+            // Headers go on this request alone, so a caller-supplied client can be shared by
+            // later and concurrent calls.
+            using (HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Get, uri))
+            {
+                AddHeaders(request, subscriptionId, additionalHeaders);
+                // Error mapping and JSON deserialization are left to ValidateResponse, which turns
+                // known service errors into typed exceptions.
+                using (HttpResponseMessage response = await client.SendAsync(request)
+                                                                  .ConfigureAwait(false))
+                {
+                    return await response.ValidateResponse<T>();
+                }
+            }
         }
         /// <summary>
         /// Sends a POST request to the specified endpoint.
@@ -97,21 +102,24 @@ namespace MellaTor.Common.NetStandard.Helpers
                                                                                        TInputData inputData,
                                                                                        params (string, string)[] additionalHeaders) where TOutputData : class where TInputData : class
         {
-            AddHeaders(client, subscriptionId, additionalHeaders);
             // The body is serialized with the shared settings so property naming matches what the
             // response deserialization expects.
             String inputDataSerialized = JsonConvert.SerializeObject(inputData, JsonSerializerSettingsExtensionMethods.Initialize(new JsonSerializerSettings()));
             using (StringContent httpContent = new StringContent(inputDataSerialized, Encoding.UTF8, "application/json"))
+            using (HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, uri) { Content = httpContent })
             {
+                    AddHeaders(request, subscriptionId, additionalHeaders);
                     // Unlike GET, a failed POST is reported only as HttpResponseException with the
                     // raw body, not as the typed exceptions ValidateResponse throws.
-                    HttpResponseMessage response = await client.PostAsync(uri, httpContent)
-                                                               .ConfigureAwait(false);
+                    using (HttpResponseMessage response = await client.SendAsync(request)
+                                                                      .ConfigureAwait(false))
+                    {
                     // Must run before reading the body, otherwise an error payload would be
                     // deserialized as TOutputData.
                     await response.ThrowIfUnsuccessfulStatusCode();
                     return JsonConvert.DeserializeObject<TOutputData>(await response.Content.ReadAsStringAsync()
                                                                                     .ConfigureAwait(false), JsonSerializerSettingsExtensionMethods.Initialize(new JsonSerializerSettings()));
+                    }
             }
         }
 
@@ -139,11 +147,16 @@ namespace MellaTor.Common.NetStandard.Helpers
         /// </summary>
         public static async Task DeleteServiceData(HttpClient client, Uri uri, string subscriptionId, params (string, string)[] additionalHeaders)
         {
-            AddHeaders(client, subscriptionId, additionalHeaders);
-            var response = await client.DeleteAsync(uri)
-                                       .ConfigureAwait(false);
-            // A DELETE returns nothing, so success is judged only by the status code.
-            await response.ThrowIfUnsuccessfulStatusCode();
+            using (HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Delete, uri))
+            {
+                AddHeaders(request, subscriptionId, additionalHeaders);
+                using (var response = await client.SendAsync(request)
+                                                  .ConfigureAwait(false))
+                {
+                    // A DELETE returns nothing, so success is judged only by the status code.
+                    await response.ThrowIfUnsuccessfulStatusCode();
+                }
+            }
         }
 
         /// <summary>
@@ -174,17 +187,17 @@ namespace MellaTor.Common.NetStandard.Helpers
         }
 
         /// <summary>
-        /// Adds headers to the client
+        /// Adds headers to the request
         /// </summary>
-        /// <param name="client">HTTP client that will be used for the request.</param>
+        /// <param name="request">HTTP request that will be sent.</param>
         /// <param name="subscriptionId">Subscription id.</param>
         /// <param name="additionalHeaders">Additional headers.</param>
-        private static void AddHeaders(HttpClient client, string subscriptionId, (string, string)[] additionalHeaders)
+        private static void AddHeaders(HttpRequestMessage request, string subscriptionId, (string, string)[] additionalHeaders)
         {
             // Null, empty or whitespace ids are skipped so no blank subscription header is sent.
             if (!string.IsNullOrWhiteSpace(subscriptionId))
             {
-                client.DefaultRequestHeaders.Add(WebApiConstants.SubscriptionIdHeaderKey, subscriptionId);
+                request.Headers.Add(WebApiConstants.SubscriptionIdHeaderKey, subscriptionId);
             }
 
             // Pairs with a blank key or value are silently dropped; a null array throws here.
@@ -192,7 +205,7 @@ namespace MellaTor.Common.NetStandard.Helpers
             {
                 // Add throws on headers that HttpClient treats as invalid request headers, and
                 // appends rather than replaces an existing value.
-                client.DefaultRequestHeaders.Add(key, value);
+                request.Headers.Add(key, value);
             }
         }
 
