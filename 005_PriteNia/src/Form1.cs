@@ -288,6 +288,7 @@ namespace PriteNia
             graphics.CompositingQuality = CompositingQuality.HighQuality;
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
             graphics.DrawImage(image, 0, 0, width, height);
+            graphics.Dispose();
 
             return destImage;
         }
@@ -342,18 +343,17 @@ namespace PriteNia
                             var mappedFont = new MappedFont();
                             mappedFont.MappedName = mappedNameNode.Value;
 
-                            // The size and horizontalScale values are parsed with the current
-                            // culture. The rotation shifts use the invariant culture. An attribute
-                            // that is missing or cannot be parsed leaves the default value.
+                            // All values are parsed with the invariant culture. An attribute that
+                            // is missing or cannot be parsed leaves the default value.
                             double value_double;
                             if (mappedNameNode.Attribute("size") != null &&
-                                Double.TryParse(mappedNameNode.Attribute("size").Value, out value_double))
+                                Double.TryParse(mappedNameNode.Attribute("size").Value, NumberStyles.Float, CultureInfo.InvariantCulture, out value_double))
                             {
                                 mappedFont.FontSize = value_double;
                             }
 
                             if (mappedNameNode.Attribute("horizontalScale") != null &&
-                                Double.TryParse(mappedNameNode.Attribute("horizontalScale").Value.Replace("%", String.Empty), out value_double))
+                                Double.TryParse(mappedNameNode.Attribute("horizontalScale").Value.Replace("%", String.Empty), NumberStyles.Float, CultureInfo.InvariantCulture, out value_double))
                             {
                                 mappedFont.HorizontalScale = value_double;
                             }
@@ -551,7 +551,7 @@ namespace PriteNia
                 {
                     folder.ConvertedLabels.Add(result);
                     this.convertedLabelsCount++;
-                    GenerateOriginalPreview(result, previewFolder);
+                    GenerateOriginalPreview(labelName, previewFolder);
                     foldelrLabelsConversionProgress += labelConversionProgress;
                     this.backgroundWorker1?.ReportProgress(Convert.ToInt32(foldelrLabelsConversionProgress), ("Folder conversion in progress: " + Convert.ToInt32(foldelrLabelsConversionProgress).ToString() + "%"));
                 }
@@ -882,10 +882,10 @@ namespace PriteNia
                 // Check if destination has a webclient folder
                 if (destinationDirectory.Contains("DavWWWRoot") && this.revisioningInitialized == false)
                 {
-                    // This expects the WebDAV UNC form \\host@...\DavWWWRoot\... and takes the
-                    // text between the leading two backslashes and the first '@'. For example,
-                    // \\srv@SSL\DavWWWRoot\x gives "srv".
-                    string tmpHost = destinationDirectory.Substring(2, destinationDirectory.IndexOf('@') - 2);
+                    // This expects the WebDAV UNC form \\host[@...]\DavWWWRoot\... and takes the
+                    // text between the leading two backslashes and the first '@' or backslash. For
+                    // example, \\srv@SSL\DavWWWRoot\x and \\srv\DavWWWRoot\x give "srv".
+                    string tmpHost = destinationDirectory.Substring(2).Split('@', '\\')[0];
 
                     // Get the information that the folder has revisioning
                     try
@@ -949,6 +949,7 @@ namespace PriteNia
             catch (MellaTor.SDK.SDKException ex)
             {
                 WriteCompatibilityReport(labelName, "Label can not be automatically converted. Please open and save the label manually with the latest version of the MellaTor Designer.", compatibilityDirectory, ex);
+                ((IDisposable)label).Dispose();
 
                 return false;
             }
@@ -1014,6 +1015,8 @@ namespace PriteNia
                             var croppedImage = bitmap.Clone(croppedArea, bitmap.PixelFormat);
 
                             croppedImage.Save(previewDirectory + "\\" + Path.GetFileNameWithoutExtension(labelName) + "_original.png");
+                            croppedImage.Dispose();
+                            bitmap.Dispose();
                         }
                         // This runs after the using block has closed the stream, so the file is no
                         // longer held open when it is deleted.
@@ -1033,7 +1036,7 @@ namespace PriteNia
             if (this.codeSoftInstalled == true && Path.GetExtension(labelName).ToUpper() == ".LAB")
             {
                 var label = this.codeSoftApp.Documents.Open(labelName, false);
-                var tempFile = Path.GetTempFileName() + ".bmp";
+                var tempFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bmp");
                 object bitmapObject = label.GetPreview(false, true, 300);
                 if (bitmapObject is Array)
                 {
@@ -1068,13 +1071,14 @@ namespace PriteNia
                                 // width follows with the same scaling.
                                 resizedHeight = 600;
 
-                                factor = 600000 / (this.ConvertMillimetersToPixels(label.Format.LabelHeight / 100, label.Printer.XDPI));
-                                resizedWidth = (this.ConvertMillimetersToPixels(label.Format.LabelWidth / 100, label.Printer.YDPI) * factor) / 1000;
+                                factor = 600000 / (this.ConvertMillimetersToPixels(label.Format.LabelHeight / 100, label.Printer.YDPI));
+                                resizedWidth = (this.ConvertMillimetersToPixels(label.Format.LabelWidth / 100, label.Printer.XDPI) * factor) / 1000;
                             }
 
                             var previewImage = ResizeImage(bitmap, (int)resizedWidth, (int)resizedHeight);
                             previewImage.Save(previewDirectory + "\\" + Path.GetFileNameWithoutExtension(labelName) + "_original.png");
                             previewImage.Dispose();
+                            bitmap.Dispose();
                         }
                     }
                     finally

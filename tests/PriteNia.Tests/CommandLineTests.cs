@@ -36,8 +36,10 @@ namespace PriteNia.Tests
         [Fact]
         public void ConvertsTheFolderTree()
         {
-            var source = Path.Combine(this.root, "src");
-            var destination = Path.Combine(this.root, "dst");
+            // A colon in the source path and a WebDAV folder without an '@' marker in the
+            // destination are kept as they are.
+            var source = Path.Combine(this.root, "src:1");
+            var destination = Path.Combine(this.root, "DavWWWRoot", "dst");
             Directory.CreateDirectory(Path.Combine(source, "sub"));
             File.WriteAllText(Path.Combine(source, "a.lbl"), "label A");
             File.WriteAllText(Path.Combine(source, "variabledata.txt"), "Name=\"value\"");

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -40,11 +41,14 @@ namespace PriteNia.Tests
             var xml = XDocument.Parse(
                 "<MellaTorLabelConverterFontMappings><FontMappings><PrinterFamily Name=\"Zebra\"><FontMapping>" +
                 "<OriginalName>Arial</OriginalName>" +
-                "<MappedName size=\"10\" horizontalScale=\"80%\" rotationAngle90Shift=\"1.5\" rotationAngle270Shift=\"-2\">Font0</MappedName>" +
+                "<MappedName size=\"10.5\" horizontalScale=\"80%\" rotationAngle90Shift=\"1.5\" rotationAngle270Shift=\"-2\">Font0</MappedName>" +
                 "<MappedName size=\"big\">Font1</MappedName>" +
                 "</FontMapping></PrinterFamily></FontMappings></MellaTorLabelConverterFontMappings>");
 
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             var mappings = (FontMappings)Call(null, "ParseXmlFile", xml);
+            CultureInfo.CurrentCulture = culture;
 
             var family = Assert.Single(mappings.PrinterFamilies);
             Assert.Equal("Zebra", family.Name);
@@ -53,7 +57,7 @@ namespace PriteNia.Tests
             Assert.Equal(2, mapping.MappedFonts.Count);
             var first = mapping.MappedFonts[0];
             Assert.Equal("Font0", first.MappedName);
-            Assert.Equal(10, first.FontSize);
+            Assert.Equal(10.5, first.FontSize);
             Assert.Equal(80, first.HorizontalScale);
             Assert.Equal(0, first.MappedRotation0Shift);
             Assert.Equal(1.5, first.MappedRotation1Shift);
@@ -93,6 +97,10 @@ namespace PriteNia.Tests
             this.MakeFolder("src", "ConvertedLabels", "X");
             var destination = Path.Combine(source, "ConvertedLabels");
             var form = new Form1(new[] { source });
+            // The window shows the folder in conversion on its progress panel.
+            var window = new Form1(new string[0]);
+            Func<string, object> field = name => typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+            Assert.Same(field("progressPanel"), ((System.Windows.Forms.Control)field("currentFolderLabel")).Parent);
 
             var tree = new ConversionFolder(source) { DestinationFolder = destination, ReportsFolder = destination };
             Call(form, "AddSubfolders", source, destination, destination, tree);
