@@ -901,8 +901,8 @@ namespace PriteNia
                         this.documentStorage = PrintEngineFactory.PrintEngine.GetDocumentStorage();
                         this.supportsRevisioning = this.documentStorage.SupportsRevisioning();
                         // This flag is never reset in the code shown. The answer from the first
-                        // WebDAV destination therefore holds for every later label and every later
-                        // run in this process.
+                        // WebDAV destination therefore holds for every later WebDAV label and every
+                        // later run in this process.
                         this.revisioningInitialized = true;
                     }
                     catch (TypeLoadException)
@@ -927,8 +927,9 @@ namespace PriteNia
                 // /Labels/a.nlbl.
                 var destinationPath = newLabelName.Remove(0, newLabelName.IndexOf("\\DavWWWRoot") + 11).Replace('\\', '/');
                 // Only documents that already exist in storage are checked out. When revisioning
-                // is on, the check-in below runs for new and existing documents alike.
-                if (this.supportsRevisioning && this.documentStorage.GetDocument(destinationPath) != null)
+                // is on, the check-in below runs for new and existing documents alike, on WebDAV
+                // destinations only.
+                if (this.supportsRevisioning && destinationDirectory.Contains("DavWWWRoot") && this.documentStorage.GetDocument(destinationPath) != null)
                 {
                     this.documentStorage.CheckOutDocument(destinationPath);
                 }
@@ -936,7 +937,7 @@ namespace PriteNia
                 // Save the label
                 label.SaveAs(newLabelName, true);
 
-                if (this.supportsRevisioning)
+                if (this.supportsRevisioning && destinationDirectory.Contains("DavWWWRoot"))
                 {
                     var sourceLabel = Utilities.DavGetHTTPFromUNCPath(labelName);
 

@@ -226,14 +226,19 @@ namespace PriteNia
             this.foldersConverted = 0;
             this.labelsCount = 0;
             this.convertedLabelsCount = 0;
-            this.ConvertFolder(this.conversionFolder);
-
-            // Clean up the conversion
-            if (this.mellaTorv6Installed)
+            try
             {
-                // Free is called only when NiceApp was created.
-                this.v6application.Free();
-                this.v6application = null;
+                this.ConvertFolder(this.conversionFolder);
+            }
+            finally
+            {
+                // Clean up the conversion
+                if (this.mellaTorv6Installed)
+                {
+                    // Free is called only when NiceApp was created.
+                    this.v6application.Free();
+                    this.v6application = null;
+                }
             }
         }
 
@@ -477,6 +482,12 @@ namespace PriteNia
 		private void BackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             UpdatePanelVisibility(false);
+            // A failure inside DoWork is shown instead of the results of the unfinished run.
+            if (e.Error != null)
+            {
+                MessageBox.Show("The conversion failed." + Environment.NewLine + Environment.NewLine + e.Error.Message);
+                return;
+            }
             this.ShowConversionResults(false);
         }
 
@@ -1153,11 +1164,10 @@ namespace PriteNia
                 // first DavWWWRoot destination decides supportsRevisioning for every later label,
                 // including labels in other folders and later conversions.
                 if (destinationDirectory.Contains("DavWWWRoot") && !revisioningInitialized) {
-	                // Expects a destination of the form "\\host@...\DavWWWRoot\...". The host is
-	                // the text between the two leading backslashes and the first '@', so
-	                // "\\srv@SSL\DavWWWRoot\Out" gives "srv". The path must contain '@' after the
-	                // host.
-	                var plainHostname = destinationDirectory.Substring(2, destinationDirectory.IndexOf('@') - 2);
+	                // Expects a destination of the form "\\host[@...]\DavWWWRoot\...". The host is
+	                // the text between the two leading backslashes and the first '@' or backslash,
+	                // so "\\srv@SSL\DavWWWRoot\Out" and "\\srv\DavWWWRoot\Out" give "srv".
+	                var plainHostname = destinationDirectory.Substring(2).Split('@', '\\')[0];
 	                try {
 		                var computedControlCenterUrl = (destinationDirectory.Contains("@SSL") ? "https://" : "http://") + plainHostname + "/EPM/";
 		                if (!PrintEngineFactory.PrintEngine.ControlCenterProperties.ControlCenterUrl.Equals(computedControlCenterUrl, StringComparison.InvariantCultureIgnoreCase)) {
@@ -1185,12 +1195,12 @@ namespace PriteNia
                 // Removes everything up to and including "\DavWWWRoot" (11 characters) and turns
                 // backslashes into forward slashes to form the store path.
                 // "\\srv@SSL\DavWWWRoot\Out\a.nlbl" becomes "/Out/a.nlbl". The value is used only
-                // when supportsRevisioning is true.
+                // for a DavWWWRoot destination when supportsRevisioning is true.
                 var nlblPath = destination.Remove(0, destination.IndexOf(@"\DavWWWRoot", StringComparison.Ordinal) + 11).Replace('\\', '/');
 				// A document already in the store is checked out before SaveAs overwrites it, so
 				// the check-in below adds a new revision. A path not yet in the store is saved and
 				// checked in without a checkout.
-				if (supportsRevisioning) {
+				if (supportsRevisioning && destinationDirectory.Contains("DavWWWRoot")) {
 					var checkedInDocument = documentStorage.GetDocument(nlblPath);
 					if (checkedInDocument != null) {
 						documentStorage.CheckOutDocument(nlblPath);
@@ -1198,7 +1208,7 @@ namespace PriteNia
 				}
 
 				label.SaveAs(destination, true);
-				if (supportsRevisioning) {
+				if (supportsRevisioning && destinationDirectory.Contains("DavWWWRoot")) {
 					var sourceLabelLocation = Utilities.DavGetHTTPFromUNCPath(labelName);
 					var lblextension = Path.GetExtension(labelName);
 					// The check-in comment records the source extension and the source location
@@ -1218,6 +1228,7 @@ namespace PriteNia
 
                 writer.Flush();
                 writer.Close();
+                label.Dispose();
 
                 // Returning false makes the caller list the label as not converted and skip its v6
                 // preview and progress step.
