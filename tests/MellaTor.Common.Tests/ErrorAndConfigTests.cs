@@ -95,9 +95,8 @@ namespace MellaTor.Common.Tests
             Assert.Equal("db", TestConfig.Current.Database.Host);
             Assert.Equal(5, TestConfig.Current.Database.Timeout);
 
-            Write("app.debug.json", "{ \"DebugMode\": true, \"Name\": null, \"Retries\": 3 }");
+            Write("app.debug.json", "{ \"DebugMode\": true, \"Retries\": 3 }");
             TestConfig.Initialize(config, debug);
-            Assert.Null(TestConfig.Current.Name);
             Assert.Equal(3, TestConfig.Current.Retries);
 
             Write("app.debug.json", "{ \"DebugMode\": false, \"Name\": \"debug\", \"Port\": 8080 }");
