@@ -234,7 +234,7 @@ namespace MellaTor.Common.NetStandard.ExtensionMethods
             (folderName, var number) = GetFileNameAndNumber(folderName);
 
             // A root path has no directory part, so an empty one is combined instead.
-            return includeNumbering == false ? Path.Combine(directory, folderName) ?? string.Empty : $"{Path.Combine(directory, folderName)} ({number})";
+            return includeNumbering == false ? Path.Combine(directory, folderName) : $"{Path.Combine(directory, folderName)} ({number})";
         }
 
         private static (string fileName, int number) GetFileNameAndNumber(string fileName)

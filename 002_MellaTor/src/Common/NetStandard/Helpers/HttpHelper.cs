@@ -114,11 +114,11 @@ namespace MellaTor.Common.NetStandard.Helpers
                     using (HttpResponseMessage response = await client.SendAsync(request)
                                                                       .ConfigureAwait(false))
                     {
-                    // Must run before reading the body, otherwise an error payload would be
-                    // deserialized as TOutputData.
-                    await response.ThrowIfUnsuccessfulStatusCode();
-                    return JsonConvert.DeserializeObject<TOutputData>(await response.Content.ReadAsStringAsync()
-                                                                                    .ConfigureAwait(false), JsonSerializerSettingsExtensionMethods.Initialize(new JsonSerializerSettings()));
+                        // Must run before reading the body, otherwise an error payload would be
+                        // deserialized as TOutputData.
+                        await response.ThrowIfUnsuccessfulStatusCode();
+                        return JsonConvert.DeserializeObject<TOutputData>(await response.Content.ReadAsStringAsync()
+                                                                                        .ConfigureAwait(false), JsonSerializerSettingsExtensionMethods.Initialize(new JsonSerializerSettings()));
                     }
             }
         }
